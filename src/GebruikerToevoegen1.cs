@@ -5,8 +5,8 @@
  * go through vormWoorden, which uses controleerTeken to flag bad characters and then rebuilds the
  * name with capitals. Only when the flag is still false does Verder read the values, store the
  * club year in a static field, open GebruikerToevoegen2 and close this window. If a file for the
- * typed name already exists, the user can open AantalConsumptiesVeranderen for that person
- * instead.
+ * cleaned name already exists, the user can open AantalConsumptiesVeranderen for that person
+ * instead, and Verder stops.
  */
 using System;
 using System.Collections.Generic;
@@ -26,8 +26,8 @@ namespace DIGI_C_Tool
     public partial class GebruikerToevoegen1 : Form
     {        
         /// <summary>
-        /// Both controleerGegevens and controleerTeken write this flag. Each Verder click starts it
-        /// at false, and any failing check sets it to true, which makes Verder stop.
+        /// controleerGegevens writes this flag. Each Verder click starts it at false, and any
+        /// failing check sets it to true, which makes Verder stop.
         /// </summary>
         private bool gegevensFout;
         //De chirojaar.
@@ -88,9 +88,8 @@ namespace DIGI_C_Tool
                 // den-berg" and comes back as "Van Den-Berg".
                 naam = vormWoorden(alle_tekens);
 
-                // vormWoorden reports a bad character by setting gegevensFout and returning "Fout"
-                // rather than null, so the flag is what marks the name as rejected here.
-                if (gegevensFout == true || naam == null)
+                // vormWoorden reports a bad character by returning null.
+                if (naam == null)
                 {
                     gegevensFout = true;
                     errorProvider.SetError(NaamLabel, "Er werden niet-toegelaten tekens gebruikt voor de naam.");
@@ -110,7 +109,7 @@ namespace DIGI_C_Tool
 
                 voornaam = vormWoorden(alle_tekens);
 
-                if (gegevensFout == true || voornaam == null)
+                if (voornaam == null)
                 {
                     gegevensFout = true;
                     errorProvider.SetError(VoornaamLabel, "Er werden niet-toegelaten tekens gebruikt voor de voornaam.");
@@ -118,11 +117,12 @@ namespace DIGI_C_Tool
             }
 
             //Controleren of het bestand al gemaakt was (gebruiker moet pas worden toegevoegd).
-            string volledige_naam = NaamTextBox.Text.Trim() + " " + VoornaamTextBox.Text.Trim();
-            // The path is relative to the working directory. It uses the raw trimmed text in
-            // surname-then-first-name order, not the cleaned naam and voornaam.
+            string volledige_naam = naam + " " + voornaam;
+            // The path is relative to the working directory. It uses the cleaned naam and voornaam
+            // in surname-then-first-name order, the name that maakGebruiker writes the file under.
+            // Only correct names are looked up, so no earlier click's names are used.
             string bestandsnaam = @"Gebruikers/" + volledige_naam + ".txt";
-            if (File.Exists(bestandsnaam))
+            if (!gegevensFout && File.Exists(bestandsnaam))
             {
                 string boodschap = "Deze gebruiker werd reeds toegevoegd. Wilt U het aantal consumpties van deze gebruiker veranderen ?";
                 string titel = "Aantal consumpties veranderen.";
@@ -140,9 +140,10 @@ namespace DIGI_C_Tool
                 {
                     //Venster openen om het aantal consumpties te veranderen.
                     SortedList<string, Gebruiker> lijst = StartVenster.geefLijst();
-                    // The list key is first name then surname, built from the same raw text. The
-                    // SortedList indexer throws KeyNotFoundException when no such key exists.
-                    Gebruiker gebruiker = lijst[VoornaamTextBox.Text.Trim() + " " + NaamTextBox.Text.Trim()];
+                    // The list key is first name then surname, built from the same cleaned names
+                    // as the gebruikersTag. The SortedList indexer throws KeyNotFoundException when
+                    // no such key exists.
+                    Gebruiker gebruiker = lijst[voornaam + " " + naam];
                     Form gebruiker_toevoegen = new AantalConsumptiesVeranderen(gebruiker);
                     // ShowDialog blocks here until the count window closes; checking of the
                     // remaining fields then continues.
@@ -152,7 +153,8 @@ namespace DIGI_C_Tool
                 //Velden leeg maken.
                 NaamTextBox.Text = "";
                 VoornaamTextBox.Text = "";
-                
+                // Yes or No, this user exists already, so Verder does not go on to window 2.
+                gegevensFout = true;
             }
 
             //Controleren of het geselecteerte geslacht wel geldig is.
@@ -210,15 +212,16 @@ namespace DIGI_C_Tool
         private string vormWoorden(char[] regel)
         {
             //Hier controleren we of alle karakters geldig zijn.
+            bool tekenFout = false;
             foreach (char teken in regel)
             {
-                // This call only sets the flag. The loop keeps going, and once gegevensFout is
-                // true it stays true for the rest of this pass.
-                controleerTeken(teken);
+                // Only the characters of this name count, not errors found earlier in this pass.
+                if (!controleerTeken(teken))
+                    tekenFout = true;
             }
 
             //Als er geen fout in de stromig getal gespot werd kunnen we er mee verder gaan.
-            if (gegevensFout == false)
+            if (tekenFout == false)
             {
                 //Hier wordt geregistreerd of er nog een - of een spatie voorafgaat.
                 bool bool_koppelteken = false;
@@ -335,7 +338,7 @@ namespace DIGI_C_Tool
             }
             else
             {
-                return "Fout";
+                return null;
             }
         }
 
@@ -343,10 +346,11 @@ namespace DIGI_C_Tool
         /// Hier wordt gekeken of het meegegeven teken, teken een geldig teken is.
         /// </summary>
         /// <param name="teken">Te controleren teken.</param>
-        private void controleerTeken(char teken)
+        /// <returns>True als het teken geldig is.</returns>
+        private bool controleerTeken(char teken)
         {
             // Only lower-case a–z, space and hyphen are accepted. Digits, apostrophes and accented
-            // letters such as 'é' set gegevensFout.
+            // letters such as 'é' give false.
             switch (teken)
             {
                 case 'a':
@@ -377,11 +381,10 @@ namespace DIGI_C_Tool
                 case 'z':
                 case ' ':
                 case '-':
-                    break;
+                    return true;
                 default:
                     {
-                        gegevensFout = true;
-                        break;
+                        return false;
                     }
             }
         }

@@ -237,6 +237,7 @@ namespace DIGI_C_Tool
                 GroepComboBox.Items.Add("Toppers");
                 GroepComboBox.Items.Add("Kerels");
                 GroepComboBox.Items.Add("Aspi-Jongens");
+                GroepComboBox.Items.Add("Leiding");
             }
             else
             {
@@ -245,6 +246,7 @@ namespace DIGI_C_Tool
                 GroepComboBox.Items.Add("Tippers");
                 GroepComboBox.Items.Add("Tiptiens");
                 GroepComboBox.Items.Add("Aspi-Meisjes");
+                GroepComboBox.Items.Add("Leiding");
             }
         }
 
@@ -326,6 +328,7 @@ namespace DIGI_C_Tool
         /// </summary>
         private void controleerGegevens()
         {
+            errorProvider.Clear();
             gegevensFout = false;
             if (GroepComboBox.SelectedIndex == -1)
             {

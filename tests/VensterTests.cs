@@ -233,5 +233,64 @@ namespace DIGI_C_Tool.Tests
             Assert.Equal("Er werden niet-toegelaten tekens gebruikt voor de voornaam.", Fout(venster, "VoornaamLabel"));
             Assert.Null(Open<GebruikerToevoegen2>());
         }
+
+        [Fact]
+        public void BestaandeGebruikerInKleineLettersWordtNietOpnieuwToegevoegd()
+        {
+            SchrijfGebruiker("Jansen", "Piet", "3");
+            string[] gegevens = File.ReadAllLines("Gebruikers/Jansen Piet.txt");
+            StartVenster start = Start();
+            Klik(start, "GebruikersToevoegenButton");
+
+            Timer timer = Beantwoord(DialogResult.No, null);
+            Venster1("jansen", "piet", "M", "2010", "Lid");
+            timer.Dispose();
+
+            Assert.Null(Open<GebruikerToevoegen2>());
+            Assert.Equal(gegevens, File.ReadAllLines("Gebruikers/Jansen Piet.txt"));
+            Assert.Single(StartVenster.geefLijst());
+        }
+
+        [Fact]
+        public void GroepVolgtLeeftijdGeslachtEnChirorelatie()
+        {
+            StartVenster start = Start();
+            Klik(start, "GebruikersToevoegenButton");
+            string[][] gevallen =
+            {
+                new[] { "Jan", "M", "2012", "Lid", "Toppers" },
+                new[] { "Lien", "V", "2017", "Lid", "Speelclub-Meisjes" },
+                new[] { "Els", "V", "1980", "Andere", "Anderen" },
+                new[] { "An", "V", "1990", "Leiding", "Leiding" },
+            };
+            foreach (string[] geval in gevallen)
+            {
+                Venster1("Peeters", geval[0], geval[1], geval[2], geval[3]);
+                Klik(Open<GebruikerToevoegen2>(), "OpslaanButton");
+                Assert.Equal(geval[4], File.ReadAllLines("Gebruikers/Peeters " + geval[0] + ".txt")[5]);
+            }
+        }
+
+        [Fact]
+        public void FoutmarkeringenStaanEnkelBijFouteVelden()
+        {
+            StartVenster start = Start();
+            Klik(start, "GebruikersToevoegenButton");
+            GebruikerToevoegen1 venster1 = Venster1("", "Piet", "M", "2010", "Lid");
+            Assert.Equal("Er werd nog geen naam ingevuld.", Fout(venster1, "NaamLabel"));
+            Assert.Equal("", Fout(venster1, "VoornaamLabel"));
+
+            Venster1("Jansen", "Piet", "M", "2010", "Lid");
+            GebruikerToevoegen2 venster2 = Open<GebruikerToevoegen2>();
+            ComboBox groep = Veld<ComboBox>(venster2, "GroepComboBox");
+            groep.SelectedIndex = -1;
+            Veld<TextBox>(venster2, "AantalConsumptiesTextBox").Text = "x";
+            Klik(venster2, "OpslaanButton");
+            Assert.NotEqual("", Fout(venster2, "GroepLabel"));
+            groep.SelectedItem = "Kerels";
+            Klik(venster2, "OpslaanButton");
+            Assert.Equal("", Fout(venster2, "GroepLabel"));
+            Assert.NotEqual("", Fout(venster2, "AantalConsumptiesLabel"));
+        }
     }
 }
