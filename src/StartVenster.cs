@@ -25,9 +25,9 @@ namespace DIGI_C_Tool
                 DirectoryInfo d = new DirectoryInfo("Gebruikers");
                 FileInfo[] Files = d.GetFiles();
 
-                foreach (FileInfo gebruiker in Files)       // Loop over alle bestanden in de map "Gebruikers"
+                foreach (FileInfo bestand in Files)       // Loop over alle bestanden in de map "Gebruikers"
                 {
-                    string bestandsnaam = gebruiker.Name;
+                    string bestandsnaam = bestand.Name;
 
                     using (StreamReader gebruikersbestand = new StreamReader("Gebruikers/" + bestandsnaam))
                     {
