@@ -144,10 +144,10 @@ namespace DIGI_C_Tool
                     // as the gebruikersTag. The SortedList indexer throws KeyNotFoundException when
                     // no such key exists.
                     Gebruiker gebruiker = lijst[voornaam + " " + naam];
-                    Form gebruiker_toevoegen = new AantalConsumptiesVeranderen(gebruiker);
+                    Form aantal_consumpties_veranderen = new AantalConsumptiesVeranderen(gebruiker);
                     // ShowDialog blocks here until the count window closes; checking of the
                     // remaining fields then continues.
-                    gebruiker_toevoegen.ShowDialog();
+                    aantal_consumpties_veranderen.ShowDialog();
                 }
 
                 //Velden leeg maken.
@@ -408,8 +408,8 @@ namespace DIGI_C_Tool
                     GebruikerToevoegen1.chirojaar = Convert.ToInt32(ChirojaarTextBox.Text.Trim());
 
                 // naam and voornaam are the cleaned forms from vormWoorden, not the raw text.
-                Form deelnemer = new GebruikerToevoegen2(naam,voornaam,geslacht,geboortejaar,chirorelatie,chirojaar);
-                deelnemer.Show();
+                Form gebruiker_toevoegen = new GebruikerToevoegen2(naam,voornaam,geslacht,geboortejaar,chirorelatie,chirojaar);
+                gebruiker_toevoegen.Show();
                 // Show is non-modal, so the next window stays open after this one closes.
                 Close();
             }
